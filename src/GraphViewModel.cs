@@ -248,10 +248,8 @@ namespace DalleLin
         public string CreateTempGraphFile(string unitNumber, string esn, string productId, string softRev,
             string tag, bool thermalSP1Visible, bool thermalSP2Visible, bool tempSP1Visible, bool tempSP2Visible)
         {
-            string fileName = tfService.CreateTempFile(unitNumber, esn,
+            return tfService.CreateTempFile(unitNumber, esn,
                 productId, softRev, tag, thermalSP1Visible, thermalSP2Visible, tempSP1Visible, tempSP2Visible);
-
-            return fileName;
         }
 
         /// <summary>
