@@ -303,8 +303,7 @@ namespace DalleLin
             };
         }
         /// <summary>
-        /// Chart point type: Value is the vertical value and Time is the category axis. The Time
-        /// property is backed by a field named _category.
+        /// Chart point type: Value is the vertical value and Time is the category axis.
         /// </summary>
         public class SeriesObject
         {
@@ -321,16 +320,16 @@ namespace DalleLin
                 }
             }
 
-            private DateTime _category;
+            private DateTime _time;
             public DateTime Time
             {
                 get
                 {
-                    return this._category;
+                    return this._time;
                 }
                 set
                 {
-                    this._category = value;
+                    this._time = value;
                 }
             }
         }
